@@ -38,6 +38,7 @@ namespace NetoDemo
       this.btnStartPolling = new Button();
       this.rtxtbLog = new RichTextBox();
       this.btnStopPolling = new Button();
+      this.aNetoControl = new NETOLib.NetoCtl();
       this.SuspendLayout();
       this.btnStartPolling.Anchor = (
         (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
@@ -69,6 +70,9 @@ namespace NetoDemo
       this.btnStopPolling.Text = "Stop";
       this.btnStopPolling.UseVisualStyleBackColor = true;
       this.btnStopPolling.Click += new EventHandler(this.btnStopPolling_Click);
+      this.aNetoControl.Progress += new NETOLib.ProgressEventHandler(this.aNetoControl_Progress);
+      this.aNetoControl.ProtocolMessage += new NETOLib.ProtocolMessageEventHandler(this.aNetoControl_ProtocolMessage);
+      this.aNetoControl.ShowPoll += new NETOLib.ShowPollEventHandler(this.aNetoControl_ShowPoll);
       this.AutoScaleDimensions = new SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new Size(334, 295);
